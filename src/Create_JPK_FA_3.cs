@@ -111,6 +111,7 @@ namespace JPK_FA_z_csv
             xml.Naglowek.WariantFormularza = 3;
 
             xml.Naglowek.CelZlozenia = cel;
+            xml.Naglowek.CelZlozeniaSpecified = true;
             xml.Naglowek.DataWytworzeniaJPK = now;
             xml.Naglowek.DataOd = dataFrom;
             xml.Naglowek.DataDo = dataTo;
@@ -142,11 +143,14 @@ namespace JPK_FA_z_csv
             if (!string.IsNullOrEmpty(podmiot.AdresPodmiotu.Ulica))
             {
                 adres_podmiotu.Ulica = podmiot.AdresPodmiotu.Ulica.Replace("  ", " ");
+                adres_podmiotu.UlicaSpecified = true;
             }
             adres_podmiotu.NrDomu = podmiot.AdresPodmiotu.NrDomu.Replace("  ", " ");
+            adres_podmiotu.NrDomuSpecified = true;
             if (!string.IsNullOrEmpty(podmiot.AdresPodmiotu.NrLok))
             {
                 adres_podmiotu.NrLokalu = podmiot.AdresPodmiotu.NrLok.Replace("  ", " ");
+                adres_podmiotu.NrLokaluSpecified = true;
             }
             adres_podmiotu.KodPocztowy = podmiot.AdresPodmiotu.KodPocztowy.Replace("  ", " ");
             adres_podmiotu.Miejscowosc = podmiot.AdresPodmiotu.Miejscowosc.Replace("  ", " ");
@@ -195,6 +199,7 @@ namespace JPK_FA_z_csv
                 if (kasowe)
                 {
                     row_FA.P_16 = true;
+                    row_FA.P_16Specified = true;
                 }
                 if (!string.IsNullOrEmpty(faktura.Kontrahent))
                     row_FA.P_3A = faktura.Kontrahent.Replace("  ", " ");
@@ -287,9 +292,6 @@ namespace JPK_FA_z_csv
                         throw e;
                     }
                 }
-                // This running total is overwritten at the end by SumaWartoscFaktur, and it throws
-                // when Do_zaplaty_waluta is empty even though P_15 was left unset.
-                xml.FakturaCtrl.WartoscFaktur += Decimal.Parse(faktura.Do_zaplaty_waluta, CultureInfo.InvariantCulture);
 
                 if (faktura.Procedura.ToUpper().Contains("MPP"))
                 {
@@ -298,6 +300,7 @@ namespace JPK_FA_z_csv
                 if (faktura.Procedura.ToUpper().Contains("WTT"))
                 {
                     row_FA.P_23 = true;
+                    row_FA.P_23Specified = true;
                 }
                 // Any type other than FV, FK or FZ keeps the enum default, VAT.
                 if (faktura.Typ_dokumentu.Equals("FV"))
@@ -765,6 +768,10 @@ namespace JPK_FA_z_csv
                         }
 
                     }
+                    row_FA.P_13_1Specified = row_FA.P_14_1Specified = row_FA.P_13_1 != 0;
+                    row_FA.P_13_2Specified = row_FA.P_14_2Specified = row_FA.P_13_2 != 0;
+                    row_FA.P_13_3Specified = row_FA.P_14_3Specified = row_FA.P_13_3 != 0;
+                    row_FA.P_13_4Specified = row_FA.P_14_4Specified = row_FA.P_13_4 != 0;
                 }
                 else
                 {
@@ -786,7 +793,6 @@ namespace JPK_FA_z_csv
                             throw e;
                         }
                     }
-                    // The Specified flags for groups 1 to 4 are never set in the K branch.
                     if (row_FA.P_13_5 != 0)
                     {
                         row_FA.P_13_5Specified = true;
@@ -794,6 +800,7 @@ namespace JPK_FA_z_csv
                     if (faktura.Transakcja.ToUpper().Equals("WDT"))
                     {
                         row_FA.P_18= true;
+                        row_FA.P_18Specified = true;
                        
                     }
 

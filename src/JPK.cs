@@ -1434,12 +1434,15 @@ namespace JPK_FA_z_csv {
     public enum JPKFakturaWierszP_12 {
         
         /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("23")]
         Item23,
         
         /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("8")]
         Item8,
         
         /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("5")]
         Item5,
         
         /// <remarks/>
@@ -1452,18 +1455,23 @@ namespace JPK_FA_z_csv {
         np,
         
         /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("22")]
         Item22,
         
         /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("7")]
         Item7,
         
         /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("4")]
         Item4,
         
         /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("3")]
         Item3,
         
         /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("0")]
         Item0,
     }
 
