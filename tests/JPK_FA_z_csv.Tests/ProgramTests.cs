@@ -9,7 +9,7 @@ namespace JPK_FA_z_csv.Tests
 {
     public class ProgramTests
     {
-        private static readonly string Podmiot = Plik("NIP=526-104-08-28", "PelnaNazwa=Firma", "KodKraju=PL", "Wojewodztwo=mazowieckie",
+        private static readonly string PlikPodmiotu = Plik("NIP=526-104-08-28", "PelnaNazwa=Firma", "KodKraju=PL", "Wojewodztwo=mazowieckie",
             "Powiat=Warszawa", "Gmina=Warszawa", "Ulica=Długa", "NrDomu=10", "Miejscowosc=Warszawa", "KodPocztowy=00-001");
 
         private static (int kod, string bledy) Uruchom(params string[] args)
@@ -40,7 +40,7 @@ namespace JPK_FA_z_csv.Tests
                 F("FV/9", "2026-12-01"), P("Po", "9.00", "23"));
             string wynik = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
 
-            Assert.Equal((0, ""), Uruchom(csv, Podmiot, "2026-11-01", "2026-11-30", "1471", "1", wynik, "kasowe"));
+            Assert.Equal((0, ""), Uruchom(csv, PlikPodmiotu, "2026-11-01", "2026-11-30", "1471", "1", wynik, "kasowe"));
 
             XElement jpk = XElement.Load(wynik);
             Func<string, string[]> wartosci = nazwa => jpk.Descendants().Where(e => e.Name.LocalName == nazwa).Select(e => e.Value).ToArray();
@@ -62,11 +62,11 @@ namespace JPK_FA_z_csv.Tests
         {
             string wynik = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
 
-            (int kod, string bledy) = Uruchom("faktury.csv", Podmiot, "2026-11-01", "2026-11-30", "1471", "1");
+            (int kod, string bledy) = Uruchom("faktury.csv", PlikPodmiotu, "2026-11-01", "2026-11-30", "1471", "1");
             Assert.Equal(1, kod);
             Assert.StartsWith("Użycie: JPK_FA_z_csv <faktury.csv>", bledy);
 
-            (kod, bledy) = Uruchom(Plik(F("FV/1", "2026-13-45")), Podmiot, "2026-11-01", "2026-11-30", "1471", "1", wynik);
+            (kod, bledy) = Uruchom(Plik(F("FV/1", "2026-13-45")), PlikPodmiotu, "2026-11-01", "2026-11-30", "1471", "1", wynik);
             Assert.Equal(1, kod);
             Assert.Contains("Błędna wartość: '2026-13-45' w kolumnie Data_wystawienia", bledy);
             Assert.False(File.Exists(wynik));
