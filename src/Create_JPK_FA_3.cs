@@ -232,14 +232,13 @@ namespace JPK_FA_z_csv
                 }
                 else
                 {
-                    // A tax number shorter than two characters makes Substring throw here.
                     string nip_prefix = "";
                     string nip = faktura.Nip.Trim();
                     if (!string.IsNullOrEmpty(nip))
                     {
                         if (!nip.ToLower().Equals("brak"))
                         {
-                            nip_prefix = faktura.Nip.Substring(0, 2);
+                            nip_prefix = nip.Substring(0, Math.Min(2, nip.Length));
                             System.Text.RegularExpressions.Regex rx = new System.Text.RegularExpressions.Regex(@"[a-zA-Z]");
                             if (rx.IsMatch(nip_prefix))
                             {
@@ -269,9 +268,9 @@ namespace JPK_FA_z_csv
                     row_FA.P_5B = "Brak";
                 }
 
-                // Sale date is written only when its raw text differs from the issue date, so the
-                // same date in two formats still emits P_6.
-                if (!faktura.Data_sprzedazy.Equals(faktura.Data_wystawienia))
+                // Sale date is written only when it is filled and its raw text differs from the
+                // issue date, so the same date in two formats still emits P_6.
+                if (!string.IsNullOrEmpty(faktura.Data_sprzedazy.Trim()) && !faktura.Data_sprzedazy.Equals(faktura.Data_wystawienia))
                 {
                     row_FA.P_6 = DateTime.Parse(faktura.Data_sprzedazy);
                     row_FA.P_6Specified = true;

@@ -46,15 +46,19 @@ namespace JPK_FA_z_csv.Tests
                 F("FV/1", "2026-11-02", kraj: "DE", nip: "FR123"),
                 F("FV/2", "2026-11-02", kraj: "XX"),
                 F("FV/3", "2026-11-02", nip: "ZZ123"),
-                F("FV/4", "2026-11-02", nip: "521-301-72-28"));
+                F("FV/4", "2026-11-02", nip: "521-301-72-28"),
+                F("FV/5", "2026-11-02", nip: " DE123"),
+                F("FV/6", "2026-11-02", nip: "X"));
 
             jpk.Przetwarzanie(false);
 
             Assert.Equal(MSCountryCode_Type.DE, jpk.xml.Faktury[0].P_5A);
             Assert.Equal("FR123", jpk.xml.Faktury[0].P_5B);
-            Assert.Equal(new[] { true, false, false, false }, jpk.xml.Faktury.ConvertAll(f => f.P_5ASpecified));
+            Assert.Equal(new[] { true, false, false, false, true, false }, jpk.xml.Faktury.ConvertAll(f => f.P_5ASpecified));
+            Assert.Equal(MSCountryCode_Type.DE, jpk.xml.Faktury[4].P_5A);
             Assert.Contains("Błędny kod kraju XX", jpk.Wynik);
             Assert.Contains("Błędny kod kraju ZZ", jpk.Wynik);
+            Assert.Contains("Błędny kod kraju X", jpk.Wynik);
             Assert.Equal("5213017228", jpk.xml.Faktury[3].P_5B);
         }
 
@@ -63,7 +67,8 @@ namespace JPK_FA_z_csv.Tests
         {
             Create_JPK_FA_3 jpk = Odczytaj(
                 "F;FK/1;FV/9/10;Zwrot towaru;2026-10;;FK;K;;2026-11-20;2026-10-15;;;5213017228;Nabywca;;;;PLN;;-123.00",
-                "F;FZ/2;;;;FZ/0, FZ/1;FZ;K;;2026-11-21;2026-11-21;;;5213017228;Nabywca;;;;PLN;;50.00");
+                "F;FZ/2;;;;FZ/0, FZ/1;FZ;K;;2026-11-21;2026-11-21;;;5213017228;Nabywca;;;;PLN;;50.00",
+                "F;FV/3;;;;;FV;K;;2026-11-22;;;;5213017228;Nabywca;;;;PLN;;50.00");
 
             jpk.Przetwarzanie(false);
 
@@ -71,6 +76,7 @@ namespace JPK_FA_z_csv.Tests
             Assert.Equal((JPKFakturaRodzajFaktury.KOREKTA, "Zwrot towaru", "FV/9/10", "2026-10"), (korekta.RodzajFaktury, korekta.PrzyczynaKorekty, korekta.NrFaKorygowanej, korekta.OkresFaKorygowanej));
             Assert.Equal((new DateTime(2026, 10, 15), true), (korekta.P_6, korekta.P_6Specified));
             Assert.Equal((JPKFakturaRodzajFaktury.ZAL, "FZ/0, FZ/1", false), (zaliczka.RodzajFaktury, zaliczka.NrFaZaliczkowej, zaliczka.P_6Specified));
+            Assert.False(jpk.xml.Faktury[2].P_6Specified);
         }
 
         [Theory]
