@@ -60,7 +60,7 @@ namespace JPK_FA_z_csv
                     // No quoting is handled, so a semicolon inside a name shifts every later
                     // column; short rows throw IndexOutOfRange in the row constructors.
                     var values = wiersz.Split(';');
-                    if (values[0].ToString()=="N") continue;
+                    if (values[0]=="N") continue;
                     if (values[0] == "F")
                     {
                         fakura = new Fak(values);
