@@ -49,7 +49,7 @@ namespace JPK_FA_z_csv
         {
             using (StreamReader reader = new StreamReader(In_file))
             {
-                Fak fakura = null;
+                Fak faktura = null;
                 Poz pozycja;
                 Stopka stopka;
                 int linia=0;
@@ -63,16 +63,16 @@ namespace JPK_FA_z_csv
                     if (values[0]=="N") continue;
                     if (values[0] == "F")
                     {
-                        fakura = new Fak(values);
-                        l_faktury.Add(fakura);
+                        faktura = new Fak(values);
+                        l_faktury.Add(faktura);
                     }
                     if (values[0] == "P")
                     {
                         pozycja = new Poz(values);
                         // P and S rows before any F row stop the read with the line number,
                         // counted from 1 and including skipped rows.
-                        if (fakura != null)
-                        { fakura.Pozycje.Add(pozycja); }
+                        if (faktura != null)
+                        { faktura.Pozycje.Add(pozycja); }
                         else
                         {
                             throw new Exception(string.Format("Błąd odczytu pliku csv w lini {0}. Pozycja faktury bez faktury", linia));
@@ -81,8 +81,8 @@ namespace JPK_FA_z_csv
                     if (values[0] == "S")
                     {
                         stopka = new Stopka(values);
-                        if (fakura != null)
-                        { fakura.Stopki.Add(stopka); }
+                        if (faktura != null)
+                        { faktura.Stopki.Add(stopka); }
                         else
                         {
                             throw new Exception(string.Format("Błąd odczytu pliku csv w lini {0}. Stopka faktury bez faktury", linia));
